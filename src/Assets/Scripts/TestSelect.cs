@@ -17,6 +17,8 @@ public class TestSelect : MonoBehaviour
         transforms[2] = names[2].transform.position;
         transforms[3] = names[3].transform.position;
         transforms[4] = names[4].transform.position;
+        OrderNames();
+        SetName();
     }
 
     // Update is called once per frame

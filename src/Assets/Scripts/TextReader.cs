@@ -11,7 +11,7 @@ public class TextReader : MonoBehaviour
         //[3] Rick
         //[4] Shane
 
-    public string[] lines = File.ReadAllLines(@"Assets\BWtesttext.txt");
+    public string[] lines = File.ReadAllLines(@"Assets/BWtesttext.txt");
 
     public Text activeLine;
 
