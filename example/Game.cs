@@ -2,7 +2,6 @@
 // wires the buttons to the methods their OnClick names, and presses them for clicks.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -22,7 +21,6 @@ public class Game
 
     public Game()
     {
-        Directory.SetCurrentDirectory(AppContext.BaseDirectory); // Unity runs in the folder that holds Assets/
         Engine.Play("CharacterSelect", LayOut);
         Engine.Frame();
     }

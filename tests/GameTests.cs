@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -71,6 +72,7 @@ public class GameTests
     [Fact]
     public void DialogueWalksElevenLinesWithTheSpeakersLineAndIcon()
     {
+        Directory.SetCurrentDirectory(Path.GetTempPath()); // a player starts from any folder
         Game game = Choose(Order);
         game.Click("start");
         int[] speakers = { 0, 1, 2, 3, 4, 0, 4, 1, 3, 2, 0 }; // places in the choice

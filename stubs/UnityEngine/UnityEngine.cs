@@ -3,6 +3,7 @@
 // calls Awake and Start once, then Update every frame, by name on each component.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using UnityEngine.SceneManagement;
@@ -19,6 +20,12 @@ namespace UnityEngine
             this.y = y;
             this.z = z;
         }
+    }
+
+    public static class Application
+    {
+        // A player's StreamingAssets, as the build copies them beside the program.
+        public static string streamingAssetsPath => Path.Combine(AppContext.BaseDirectory, "Assets", "StreamingAssets");
     }
 
     public class Object

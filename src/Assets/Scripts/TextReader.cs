@@ -11,7 +11,7 @@ public class TextReader : MonoBehaviour
         //[3] Rick
         //[4] Shane
 
-    public string[] lines = File.ReadAllLines(@"Assets/BWtesttext.txt");
+    public string[] lines;
 
     public Text activeLine;
 
@@ -22,7 +22,7 @@ public class TextReader : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        
+        lines = File.ReadAllLines(Path.Combine(Application.streamingAssetsPath, "BWtesttext.txt"));
         lineCount = 0;
         cInfo = GameObject.FindGameObjectWithTag("CharData");
     }
