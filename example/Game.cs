@@ -59,9 +59,9 @@ public class Game
 
         info = new GameObject("InfoText").AddComponent<InfoTextC>();
         info.CharInfo = Row(Characters, 3, false);
-        info.isClicked = new bool[5];
+        info.isClicked = new bool[Characters.Length];
         Button[] infoBtns = Row(Characters, 4, true).Select(o => o.AddComponent<Button>()).ToArray();
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < Characters.Length; i++)
         {
             Wire(Characters[i], select.chars[i], select, Characters[i] + "Select");
             Wire("info " + Characters[i], infoBtns[i], info, Characters[i] + "Info");

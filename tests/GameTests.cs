@@ -25,7 +25,7 @@ public class GameTests
     public void ChoosingRecordsTheOrderNumbersEachButtonAndOpensStartAfterTheFifth()
     {
         Game game = new Game();
-        for (int n = 0; n < 5; n++)
+        for (int n = 0; n < Order.Length; n++)
         {
             Assert.False(game.select.startBtn.interactable);
             game.Click(Order[n]);
@@ -76,7 +76,7 @@ public class GameTests
         Game game = Choose(Order);
         game.Click("start");
         int[] speakers = { 0, 1, 2, 3, 4, 0, 4, 1, 3, 2, 0 }; // places in the choice
-        for (int line = 1; line <= 11; line++)
+        for (int line = 1; line <= speakers.Length; line++)
         {
             string speaker = Order[speakers[line - 1]];
             Assert.Equal(speaker + ": line " + line, game.reader.activeLine.text);
